@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+
+namespace AutoFarmXu.App.ExceptionHelper
+{
+  internal class LogExceptoin
+  {
+    private static LogExceptoin instance;
+    private static object lockthread = new object();
+    public static string filelog = "Data/exception.txt";
+
+    private LogExceptoin()
+    {
+      if (File.Exists(LogExceptoin.filelog))
+        return;
+      // Close frees the handle File.Create leaves open so later appends can open the file; the
+      // Data folder must already exist.
+      File.Create(LogExceptoin.filelog).Close();
+    }
+
+    public static LogExceptoin Instance
+    {
+      get
+      {
+        lock (LogExceptoin.lockthread)
+        {
+          if (LogExceptoin.instance == null)
+            LogExceptoin.instance = new LogExceptoin();
+        }
+        return LogExceptoin.instance;
+      }
+    }
+
+    public void Log(Exception ex)
+    {
+      // Each entry begins with a line break, so entries never end with one.
+      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1} - {2}", (object) DateTime.Now, (object) ex.Message, (object) ex.StackTrace));
+    }
+
+    public void Log(string content)
+    {
+      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1}", (object) DateTime.Now, (object) content));
+    }
+  }
+}
