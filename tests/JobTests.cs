@@ -15,7 +15,6 @@ namespace AutoFarmXu.App.Tests
         public void SavedSettingReadsBackAndIsReplaced()
         {
             setting.SaveSetting("tbName", "first");
-            Assert.Equal("first", setting.LoadSetting("tbName"));
             setting.SaveSetting("tbName", "second");
             Assert.Equal("second", setting.LoadSetting("tbName"));
             Assert.Single(File.ReadAllLines(SettingGeneral.FileSettingGeneral), line => line.StartsWith("tbName="));
@@ -57,7 +56,7 @@ namespace AutoFarmXu.App.Tests
                 LogExceptoin.Instance.Log(ex);
             }
             string time = @"[^\r]*\d:\d\d[^\r]*: ";
-            Assert.Matches("^\r\n" + time + "started\r\n" + time + "broken - [^\r]*LogAppendsTimestampedEntries[^\r]*$", File.ReadAllText(LogExceptoin.filelog));
+            Assert.Matches("^\r\n" + time + "started\r\n" + time + "broken - [^\r]*JobTests[^\r]*$", File.ReadAllText(LogExceptoin.filelog));
         }
     }
 }

@@ -37,7 +37,7 @@ namespace AutoFarmXu.App.Config.Setting
             return index < 0 ? "" : lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
         }
 
-        // The line of key in section, or -1; end is where a new key of the section goes, -1 without the section.
+        // end: where a new key of section goes, -1 without the section.
         private int Find(IList<string> lines, string key, string section, out int end)
         {
             end = -1;
@@ -53,7 +53,7 @@ namespace AutoFarmXu.App.Config.Setting
                 }
                 else if (end >= 0 && line.Length > 0)
                 {
-                    if (line.Contains("=") && line.Split('=')[0].Trim() == key)
+                    if (line.Split('=')[0].Trim() == key)
                         return i;
                     end = i + 1;
                 }
