@@ -34,12 +34,12 @@ namespace AutoFarmXu.App.ExceptionHelper
     public void Log(Exception ex)
     {
       // Each entry begins with a line break, so entries never end with one.
-      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1} - {2}", (object) DateTime.Now, (object) ex.Message, (object) ex.StackTrace));
+      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1} - {2}", DateTime.Now, ex.Message, ex.StackTrace));
     }
 
     public void Log(string content)
     {
-      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1}", (object) DateTime.Now, (object) content));
+      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1}", DateTime.Now, content));
     }
   }
 }
