@@ -11,35 +11,35 @@ namespace AutoFarmXu.App.ExceptionHelper
 
     private LogExceptoin()
     {
-      if (File.Exists(LogExceptoin.filelog))
+      if (File.Exists(filelog))
         return;
       // Close frees the handle File.Create leaves open so later appends can open the file; the
       // Data folder must already exist.
-      File.Create(LogExceptoin.filelog).Close();
+      File.Create(filelog).Close();
     }
 
     public static LogExceptoin Instance
     {
       get
       {
-        lock (LogExceptoin.lockthread)
+        lock (lockthread)
         {
-          if (LogExceptoin.instance == null)
-            LogExceptoin.instance = new LogExceptoin();
+          if (instance == null)
+            instance = new LogExceptoin();
         }
-        return LogExceptoin.instance;
+        return instance;
       }
     }
 
     public void Log(Exception ex)
     {
       // Each entry begins with a line break, so entries never end with one.
-      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1} - {2}", DateTime.Now, ex.Message, ex.StackTrace));
+      File.AppendAllText(filelog, string.Format("\r\n{0}: {1} - {2}", DateTime.Now, ex.Message, ex.StackTrace));
     }
 
     public void Log(string content)
     {
-      File.AppendAllText(LogExceptoin.filelog, string.Format("\r\n{0}: {1}", DateTime.Now, content));
+      File.AppendAllText(filelog, string.Format("\r\n{0}: {1}", DateTime.Now, content));
     }
   }
 }
