@@ -11,7 +11,7 @@ namespace AutoFarmXu.App.Config.Setting
         private IniFile inifile;
         private static SettingGeneral instance;
 
-        public enum BtnClicked : int
+        public enum BtnClicked
         {
             HOME = 0,
             FARM_COIN_FB = 1,
